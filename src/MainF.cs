@@ -11,10 +11,8 @@ using System.Text;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Xml.Linq;
-using Raltanex.WebScamin.AbstractNameSpaceClasses;
 using Raltanex.WebScamin.AnalyzerPlugins;
 using Raltanex.WebScamin.Classes;
-using Raltanex.WebScamin.Interfaces;
 using Raltanex.WebScamin.Properties;
 using Raltanex.WebTools.Common.Types;
 using Raltanex.Utils;
@@ -22,7 +20,6 @@ using Raltanex.Utils.Exceptions;
 using Raltanex.Utils.Security;
 using Raltanex.WinFormsUtils;
 using Raltanex.WinFormsUtils.Progress;
-using WebScaminLogic;
 using Raltanex.WinFormsUtils.Dialogs;
 using System.Threading;
 

@@ -793,6 +793,7 @@ namespace Raltanex.WebScamin
             this.rdBtnSynchronous.Name = "rdBtnSynchronous";
             this.rdBtnSynchronous.Tag = "3";
             this.rdBtnSynchronous.UseVisualStyleBackColor = true;
+            this.rdBtnSynchronous.CheckedChanged += new System.EventHandler(this.rdBtnSynchronous_CheckedChanged);
             //
             // rdBtnTasks
             //
@@ -802,6 +803,7 @@ namespace Raltanex.WebScamin
             this.rdBtnTasks.TabStop = true;
             this.rdBtnTasks.Tag = "0";
             this.rdBtnTasks.UseVisualStyleBackColor = true;
+            this.rdBtnTasks.CheckedChanged += new System.EventHandler(this.rdBtnTasks_CheckedChanged);
             //
             // rdBtnThreadPool
             //
