@@ -18,7 +18,7 @@ namespace Raltanex.WebScamin
     public AboutForm(string logonName)
     {
       InitializeComponent();
-      lblProduct.Text = string.Format("{0} {1}", Application.ProductName, Application.ProductVersion);
+      lblProduct.Text = string.Format("{0} {1}", Application.ProductName, GetType().Assembly.GetName().Version);
       lblDonor.Text = logonName == null ? string.Empty : "Donated by " + logonName + ". Thank you!";
       linkWebPage.Text = GlobalConstants.WEB_ANALYZER_URL;
     }

@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using System.Windows.Forms.DataVisualization.Charting;
 using Raltanex.Utils.Exceptions;
 using Raltanex.WebScamin;
@@ -226,7 +227,7 @@ namespace WebScamin.Tests
         }
 
         [Fact]
-        public void ChartTypeAnd3DAreSavedOnCloseAndRestoredOnStart()
+        public void ChartTypeAnd3DAreSavedOnCloseWithTheOtherSettingsAndRestoredOnStart()
         {
             Ui.Run(() =>
             {
@@ -234,6 +235,9 @@ namespace WebScamin.Tests
                 Ui.Get<ToolStripComboBox>(main, "tsChartType").SelectedIndex = 4;
                 Ui.Click(main, "ts3D");
                 main.Close();
+                string config = Directory.GetFiles(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "user.config", SearchOption.AllDirectories)
+                                         .OrderBy(File.GetLastWriteTime).Last();
+                Assert.Equal("Control", XDocument.Load(config).Descendants("setting").Single(setting => (string)setting.Attribute("name") == "RichTextBoxColor").Value.Trim());
 
                 MainF restarted = ShowMain();
                 Chart chart = Ui.Get<Chart>(restarted, "chart");

@@ -65,8 +65,9 @@ namespace Raltanex.WebScaminLogic
         public event EventHandler<ScannedSiteEventArgs> ScanCompleted;
 
         /// <summary>
-        /// Starts the scan and returns: Tasks runs a task per page, ThreadPool at most maxThreads
-        /// pages at once, Synchronous one page after another on the caller's synchronization context.
+        /// Starts the scan and returns: Tasks runs a task per page on the thread pool, ThreadPool
+        /// does the same with at most maxThreads pages at once, Synchronous runs one page after
+        /// another on the caller's synchronization context.
         /// </summary>
         public void Scan(WebScanMethodEnum scanMethod)
         {
@@ -142,10 +143,7 @@ namespace Raltanex.WebScaminLogic
                 {
                     URLScanResult page = pending.Dequeue();
                     running++;
-                    if (ScanMethod == WebScanMethodEnum.Tasks)
-                        Task.Factory.StartNew(() => ScanParallel(page));
-                    else
-                        ThreadPool.QueueUserWorkItem(state => ScanParallel(page));
+                    Task.Factory.StartNew(() => ScanParallel(page));
                 }
                 finished = running == 0 && !completed;
                 completed |= finished;
