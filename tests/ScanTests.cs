@@ -51,7 +51,7 @@ namespace WebScamin.Tests
                         Find<NumericUpDown>(form, "numMaxLevel").Value = 1;
                         Find<Button>(form, "btnStartScan").PerformClick();
                         Button ok = Find<Button>(form, "btnOk");
-                        Ui.OnTicks(() => ok.Enabled && ok.Focus() | true && Click(ok));
+                        Ui.OnTicks(() => ok.Enabled && Click(ok));
                     });
                     Ui.Click(main, "tsMenuStartScan");
 

@@ -142,14 +142,14 @@ namespace WebScamin.Tests
         }
 
         /// <summary>
-        /// Answers the next file dialog with the file's path.
+        /// Answers the next save dialog with the file's path.
         /// </summary>
         public static void AnswerFileDialog(string path)
         {
             WhenShown("DialogForm", dialog =>
             {
                 dialog.Controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
-                dialog.Controls.OfType<Button>().First(button => button.Text == "Save" || button.Text == "Open").PerformClick();
+                dialog.Controls.OfType<Button>().First(button => button.Text == "Save").PerformClick();
             });
         }
     }

@@ -1,7 +1,7 @@
 namespace Raltanex.Utils
 {
     /// <summary>
-    /// Three values bound together, for lists and exports; shown as its first value.
+    /// Three values bound together, for lists and exports.
     /// </summary>
     public class GenericTrioCBO<T1, T2, T3>
     {
@@ -15,10 +15,5 @@ namespace Raltanex.Utils
         public T1 FirstObject { get; set; }
         public T2 SecondObject { get; set; }
         public T3 ThirdObject { get; set; }
-
-        public override string ToString()
-        {
-            return System.Convert.ToString(FirstObject);
-        }
     }
 }
