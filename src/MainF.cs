@@ -250,6 +250,7 @@ namespace Raltanex.WebScamin
             using (FileStream fileStream = new FileStream(fileName, FileMode.Open))
             {
               IFormatter formatter = new BinaryFormatter();
+              formatter.Binder = new ResultsFileBinder(fileName);
 
               // check header
               byte[] byteHeader = new byte[4];
@@ -280,7 +281,7 @@ namespace Raltanex.WebScamin
     {
       if (SelectedWebScanResult != null)
       {
-        saveFileDialog.FileName = SelectedWebScanResult.Result.URL + ".webres";
+        saveFileDialog.FileName = FilePathUtils.ReplaceInvalidPathChars(SelectedWebScanResult.Result.URL.OriginalString, '_', true) + ".webres";
         if (saveFileDialog.ShowDialog(this) == DialogResult.OK)
         {
           try

@@ -335,7 +335,7 @@ namespace Raltanex.WebScamin
 
         private void btnClearVisitedURL_Click(object sender, EventArgs e)
             {
-            Properties.Settings.Default.VisitedURL.Clear();
+            Properties.Settings.Default.VisitedURL?.Clear();
             Properties.Settings.Default.Save();
             // Resetting DataSource to null first forces the combo box to rebind and show the
             // cleared collection.

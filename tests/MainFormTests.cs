@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Runtime.Serialization;
 using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -64,22 +65,50 @@ namespace WebScamin.Tests
             });
         }
 
+        [Serializable]
+        public class NoResult
+        {
+            public static bool Made;
+
+            [OnDeserialized]
+            private void Deserialized(StreamingContext context)
+            {
+                Made = true;
+            }
+        }
+
+        [Fact]
+        public void AFileHoldingAnotherTypeIsRefusedWithANoticeBeforeThatTypeIsMade()
+        {
+            string file = Sample.WriteResults(new NoResult());
+            Ui.Run(() =>
+            {
+                MainF main = ShowMain();
+                NoticeException notice = Assert.Throws<NoticeException>(() => Ui.Call(main, "LoadFiles", new object[] { new[] { file } }));
+                Assert.Equal(string.Format(Resources.T028, file), notice.Message);
+                Assert.False(NoResult.Made);
+                Assert.Empty(main.bindableTreeView.Nodes);
+            });
+        }
+
         [Fact]
         public void SavedResultsLoadAgain()
         {
-            string saved = Path.Combine(Sample.TempFolder(), "saved.webres");
+            string folder = Sample.TempFolder();
             string file = Sample.WriteResults(Sample.Result());
             Ui.Run(() =>
             {
                 MainF main = ShowMain(file);
                 main.bindableTreeView.SelectedNode = main.bindableTreeView.Nodes[0].Nodes[0];
-                Ui.AnswerFileDialog(saved);
+                Ui.AnswerFileDialog(suggested => Path.Combine(folder, suggested));
                 Ui.Click(main, "tsSaveResults");
 
+                string saved = Directory.GetFiles(folder).Single();
+                Assert.EndsWith("site.test_.webres", saved);
                 MainF reloaded = ShowMain(saved);
                 Assert.Equal(Texts(main.bindableTreeView.Nodes), Texts(reloaded.bindableTreeView.Nodes));
+                Assert.Equal(Encoding.ASCII.GetBytes("WSRF\u0001"), File.ReadAllBytes(saved).Take(5));
             });
-            Assert.Equal(Encoding.ASCII.GetBytes("WSRF\u0001"), File.ReadAllBytes(saved).Take(5));
         }
 
         [Fact]
@@ -172,6 +201,7 @@ namespace WebScamin.Tests
             {
                 Settings.Default.SearchWholeWord = true;
                 Settings.Default.SearchMatchCase = false;
+                Settings.Default.SearchLookInURL = Settings.Default.SearchLookInContent = Settings.Default.SearchLookInContentHrefs = true;
                 MainF main = ShowMain(Sample.WriteResults(Sample.Result()));
                 TreeNode top = main.bindableTreeView.Nodes[0];
                 Ui.Click(main, "tsSearch");
@@ -191,6 +221,14 @@ namespace WebScamin.Tests
                 findNext.PerformClick();
                 Assert.Equal(new[] { Resources.T002 }, messages);
                 Assert.False(search.Visible);
+
+                Ui.Click(main, "tsSearch");
+                search = Ui.OpenForm("SearchForm");
+                search.Controls["txbFindWhat"].Text = "Test/C";
+                foreach (string option in new[] { "chbWholeWord", "chbContent", "chbContentHrefs" })
+                    ((CheckBox)search.Controls.Find(option, true).Single()).Checked = false;
+                ((Button)search.Controls["btnSearch"]).PerformClick();
+                Assert.Equal("http://site.test/c", main.bindableTreeView.SelectedNode.Text);
             });
         }
 

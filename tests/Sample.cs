@@ -39,7 +39,7 @@ namespace WebScamin.Tests
         /// <summary>
         /// Writes a results file as the program saves it: "WSRF", the version, the result.
         /// </summary>
-        public static string WriteResults(WebScanResult result, string header = "WSRF", byte version = 1)
+        public static string WriteResults(object result, string header = "WSRF", byte version = 1)
         {
             string path = Path.Combine(TempFolder(), "scan.webres");
             using (FileStream stream = File.Create(path))

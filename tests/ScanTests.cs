@@ -125,14 +125,16 @@ namespace WebScamin.Tests
         }
 
         [Fact]
-        public void StopEndsASynchronousScanAfterThePageInHandAndKeepsOnlyScannedPages()
+        public void OnAFirstRunTheHistoryClearsAndStopEndsASynchronousScanKeepingOnlyScannedPages()
         {
             using (TestSite site = new TestSite())
                 Ui.Run(() =>
                 {
                     Settings.Default.ScanWebForm_SelectedTab = 0;
+                    Settings.Default.VisitedURL = null;
                     ScanWebForm form = new ScanWebForm();
                     form.Show();
+                    Find<Button>(form, "btnClearVisitedURL").PerformClick();
                     Find<ComboBox>(form, "cbURL").Text = site.Root;
                     Find<RadioButton>(form, "rdBtnSynchronous").Checked = true;
                     Button stop = Find<Button>(form, "btnStopScan");

@@ -146,9 +146,18 @@ namespace WebScamin.Tests
         /// </summary>
         public static void AnswerFileDialog(string path)
         {
+            AnswerFileDialog(suggested => path);
+        }
+
+        /// <summary>
+        /// Answers the next save dialog with the path made from the name it suggests.
+        /// </summary>
+        public static void AnswerFileDialog(Func<string, string> path)
+        {
             WhenShown("DialogForm", dialog =>
             {
-                dialog.Controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                ComboBox name = dialog.Controls.OfType<ComboBox>().First(box => box.DropDownStyle == ComboBoxStyle.DropDown);
+                name.Text = path(name.Text);
                 dialog.Controls.OfType<Button>().First(button => button.Text == "Save").PerformClick();
             });
         }

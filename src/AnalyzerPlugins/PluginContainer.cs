@@ -42,8 +42,8 @@ namespace Raltanex.WebScamin.AnalyzerPlugins
                         Type[] assemblyTypes = pluginAssembly.GetExportedTypes();
                         foreach (Type pluginType in assemblyTypes)
                         {
-                            // Make sure the type is a WebScaminPlugin..
-                            if (typeof(WebScaminPlugin).IsAssignableFrom(pluginType))
+                            // Make sure the type is a WebScaminPlugin that can be created..
+                            if (typeof(WebScaminPlugin).IsAssignableFrom(pluginType) && !pluginType.IsAbstract)
                             {
                                 // Next we'll need to add a entry under the plugin menu
                                 // for this plugin.

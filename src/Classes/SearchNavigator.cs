@@ -103,7 +103,7 @@ namespace Raltanex.WebScamin.Classes
         {
             List<SearchResult> result = new List<SearchResult>();
             if (lookInURL)
-                if (urlScanResult.URL.OriginalString.Contains(findWhat))
+                if (urlScanResult.URL.OriginalString.IndexOf(findWhat, StringComparison.OrdinalIgnoreCase) >= 0)
                 {
                     tempRTB.Text = urlScanResult.URL.OriginalString;
                     result.AddRange(ResolveWithRichextBox(tempRTB, findWhat, options, urlScanResult, SearchResult.FoundInEnum.FoundInURL));
