@@ -31,7 +31,7 @@ namespace Raltanex.WebScamin
   public class MainF : Form
   {
     /// <summary>
-    /// Gets the selected WebSearchResult
+    /// Gets the selected WebScanResult
     /// </summary>
     public WebScanResult SelectedWebScanResult
     {
@@ -41,7 +41,7 @@ namespace Raltanex.WebScamin
         if (bindableTreeView.SelectedNode != null)
         {
           URLScanResult urlScanResult = (URLScanResult) bindableTreeView.SelectedNode.Tag;
-          // Find parrent WebSearchResult
+          // Find the parent WebScanResult
           while (urlScanResult.ParrentWebScanResult == null)
             urlScanResult = urlScanResult.Parrent;
           result = urlScanResult.ParrentWebScanResult;
@@ -209,9 +209,9 @@ namespace Raltanex.WebScamin
     /// <summary>
     /// Starts scan on URL
     /// </summary>
-    private void tsMenuAnalyze_Click(object sender, EventArgs e)
+    private void tsMenuStartScan_Click(object sender, EventArgs e)
     {
-      // Open search dialog
+      // Open scan dialog
       ScanWebForm scanWebForm = new ScanWebForm();
       if (scanWebForm.ShowDialog(this) == DialogResult.OK &&
           scanWebForm.WebAnalyzer != null)
@@ -365,7 +365,7 @@ namespace Raltanex.WebScamin
 
       // Set plugin selection
       pluginContainer.selectedWebScanResult = SelectedWebScanResult;
-      // Creat list of all WebSearchResults
+      // Create list of all WebScanResults
       pluginContainer.webScanResults.Clear();
       foreach (TreeNode webScanTreeNode in bindableTreeView.Nodes)
       {
@@ -375,7 +375,7 @@ namespace Raltanex.WebScamin
       if (SelectedURLScanResult == null)
         return;
 
-      // convert tag to URLSearchResult
+      // convert tag to URLScanResult
       URLScanResult urlScanResult = SelectedURLScanResult;
 
       // Fill TextTextbox
@@ -406,7 +406,7 @@ namespace Raltanex.WebScamin
     }
 
     /// <summary>
-    /// Binds a given WebSearchResult to the gui
+    /// Binds a given WebScanResult to the gui
     /// </summary>
     /// <param name="webScanResult"></param>
     private void BindWebResult(WebScanResult webScanResult)
@@ -975,7 +975,7 @@ namespace Raltanex.WebScamin
       resources.ApplyResources(this.tsMenuStartScan, "tsMenuStartScan");
       this.tsMenuStartScan.Name = "tsMenuStartScan";
       this.tsMenuStartScan.Tag = "0";
-      this.tsMenuStartScan.Click += new System.EventHandler(this.tsMenuAnalyze_Click);
+      this.tsMenuStartScan.Click += new System.EventHandler(this.tsMenuStartScan_Click);
       // 
       // tsMenuLoadResults
       // 

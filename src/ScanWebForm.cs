@@ -35,7 +35,7 @@ namespace Raltanex.WebScamin
         private System.Windows.Forms.NumericUpDown numNextRequestPause;
         private System.Windows.Forms.StatusStrip statusStrip;
         private System.Windows.Forms.ToolStripStatusLabel tsDuration;
-        private System.Windows.Forms.ToolStripStatusLabel tsScanneSitesCount;
+        private System.Windows.Forms.ToolStripStatusLabel tsScannedSitesCount;
         private System.Windows.Forms.ToolStripStatusLabel tsWorkerCount;
         private System.Windows.Forms.TabControl tabControl1;
         private System.Windows.Forms.TabPage tabPageURL;
@@ -70,7 +70,7 @@ namespace Raltanex.WebScamin
 
         public WebScanner WebAnalyzer { get; set; }
 
-        #region private methodz
+        #region private methods
         private void ScanWebForm_Load(object sender, EventArgs e)
             {
             // The search tab is removed at load, so the search branch in btnStartScan_Click is
@@ -305,7 +305,7 @@ namespace Raltanex.WebScamin
             {
 
                 lbScannedURL.Items.Insert(0, e.ScannedSiteURL);
-                tsScanneSitesCount.Text = string.Format(Properties.Resources.T004, e.TotalSitesScanned);
+                tsScannedSitesCount.Text = string.Format(Properties.Resources.T004, e.TotalSitesScanned);
                 tsWorkerCount.Text = string.Format(Properties.Resources.T003, e.WorkerCount);
             };
 
@@ -438,7 +438,7 @@ namespace Raltanex.WebScamin
             this.tsDuration = new System.Windows.Forms.ToolStripStatusLabel();
             this.tsSpring = new System.Windows.Forms.ToolStripStatusLabel();
             this.tsWorkerCount = new System.Windows.Forms.ToolStripStatusLabel();
-            this.tsScanneSitesCount = new System.Windows.Forms.ToolStripStatusLabel();
+            this.tsScannedSitesCount = new System.Windows.Forms.ToolStripStatusLabel();
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabPageURL = new System.Windows.Forms.TabPage();
             this.tabPageMultipleURL = new System.Windows.Forms.TabPage();
@@ -600,7 +600,7 @@ namespace Raltanex.WebScamin
             this.tsDuration,
             this.tsSpring,
             this.tsWorkerCount,
-            this.tsScanneSitesCount});
+            this.tsScannedSitesCount});
             resources.ApplyResources(this.statusStrip, "statusStrip");
             this.statusStrip.Name = "statusStrip";
             this.statusStrip.SizingGrip = false;
@@ -626,10 +626,10 @@ namespace Raltanex.WebScamin
             this.tsWorkerCount.Name = "tsWorkerCount";
             resources.ApplyResources(this.tsWorkerCount, "tsWorkerCount");
             //
-            // tsScanneSitesCount
+            // tsScannedSitesCount
             //
-            this.tsScanneSitesCount.Name = "tsScanneSitesCount";
-            resources.ApplyResources(this.tsScanneSitesCount, "tsScanneSitesCount");
+            this.tsScannedSitesCount.Name = "tsScannedSitesCount";
+            resources.ApplyResources(this.tsScannedSitesCount, "tsScannedSitesCount");
             //
             // tabControl1
             //

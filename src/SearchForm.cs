@@ -55,15 +55,15 @@ namespace Raltanex.WebScamin
             
         }
 
-        public void ShowAtCorner(MainF parrent, TreeNode startNode, string findWhat)
+        public void ShowAtCorner(MainF parent, TreeNode startNode, string findWhat)
         {
             // A saved location of (0,0) means no position has been stored yet; the dialog is then
             // placed 30 pixels in from the parent's bottom-right corner, e.g. parent at Left 100,
             // Width 800 and dialog Width 300 gives Left 570.
             if ((Settings.Default.SearchFormLocation.X == 0) && (Settings.Default.SearchFormLocation.Y == 0))
             {
-                Left = parrent.Left + (parrent.Width - Width - 30);
-                Top = parrent.Top + (parrent.Height - Height - 30);
+                Left = parent.Left + (parent.Width - Width - 30);
+                Top = parent.Top + (parent.Height - Height - 30);
             }
             else
                 Location = Settings.Default.SearchFormLocation;
@@ -72,15 +72,15 @@ namespace Raltanex.WebScamin
             // The navigator is built before the saved options and the search text are loaded into
             // the controls, so it receives the designer defaults and an empty search text;
             // btnSearch_Click passes the current values to NextResult on every step.
-            searchNavigator = new SearchNavigator(currentNode, parrent, FindWhat, LookInURL, LookInContent, LookInContentHrefs);
-            mainForm = parrent;
+            searchNavigator = new SearchNavigator(currentNode, parent, FindWhat, LookInURL, LookInContent, LookInContentHrefs);
+            mainForm = parent;
             chbWholeWord.Checked = Settings.Default.SearchWholeWord;
             chbMatchCase.Checked = Settings.Default.SearchMatchCase;
             chbURL.Checked = Settings.Default.SearchLookInURL;
             chbContent.Checked = Settings.Default.SearchLookInContent;
             chbContentHrefs.Checked = Settings.Default.SearchLookInContentHrefs;
             txbFindWhat.Text = findWhat;
-            Show(parrent);
+            Show(parent);
         }
 
         private void btnSearch_Click(object sender, EventArgs e)

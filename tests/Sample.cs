@@ -28,11 +28,11 @@ namespace WebScamin.Tests
             return new WebScanResult { Result = top, ScanStart = new DateTime(2026, 12, 1, 10, 0, 0), ScanDuration = TimeSpan.FromSeconds(3), MaxLevel = 2 };
         }
 
-        private static URLScanResult Page(URLScanResult parrent, string url, string text, params string[] links)
+        private static URLScanResult Page(URLScanResult parent, string url, string text, params string[] links)
         {
-            URLScanResult page = new URLScanResult(new Uri(url), parrent) { SiteText = text, ContentHrefs = links.Select(link => new Uri(link)).ToList() };
-            if (parrent != null)
-                parrent.ChildWebSearchResults.Add(page);
+            URLScanResult page = new URLScanResult(new Uri(url), parent) { SiteText = text, ContentHrefs = links.Select(link => new Uri(link)).ToList() };
+            if (parent != null)
+                parent.ChildWebSearchResults.Add(page);
             return page;
         }
 

@@ -106,25 +106,25 @@ namespace Raltanex.WebScamin.Classes
                 if (urlScanResult.URL.OriginalString.IndexOf(findWhat, StringComparison.OrdinalIgnoreCase) >= 0)
                 {
                     tempRTB.Text = urlScanResult.URL.OriginalString;
-                    result.AddRange(ResolveWithRichextBox(tempRTB, findWhat, options, urlScanResult, SearchResult.FoundInEnum.FoundInURL));
+                    result.AddRange(ResolveWithRichTextBox(tempRTB, findWhat, options, urlScanResult, SearchResult.FoundInEnum.FoundInURL));
                 }
             if (lookInContent)
                 if (!String.IsNullOrEmpty(urlScanResult.SiteText))
                 {
                     tempRTB.Text = urlScanResult.SiteText;
-                    result.AddRange(ResolveWithRichextBox(tempRTB, findWhat, options, urlScanResult, SearchResult.FoundInEnum.FoundInText));
+                    result.AddRange(ResolveWithRichTextBox(tempRTB, findWhat, options, urlScanResult, SearchResult.FoundInEnum.FoundInText));
                 }
             if (lookInContentHrefs)
             {
                 // Each link becomes its own line, so positions refer to the joined lines of this
                 // box.
                 tempRTB.Lines = urlScanResult.ContentHrefs.Select(uri => uri.OriginalString).ToArray();
-                result.AddRange(ResolveWithRichextBox(tempRTB, findWhat, options, urlScanResult, SearchResult.FoundInEnum.FoundInContentHrefs));
+                result.AddRange(ResolveWithRichTextBox(tempRTB, findWhat, options, urlScanResult, SearchResult.FoundInEnum.FoundInContentHrefs));
             }
             return result;
         }
 
-        public List<SearchResult> ResolveWithRichextBox(RichTextBox rtb, string match, RichTextBoxFinds options, URLScanResult urlScanResult,
+        public List<SearchResult> ResolveWithRichTextBox(RichTextBox rtb, string match, RichTextBoxFinds options, URLScanResult urlScanResult,
             SearchResult.FoundInEnum foundIn)
         {
             List<SearchResult> result = new List<SearchResult>();

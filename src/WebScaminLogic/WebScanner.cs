@@ -222,10 +222,10 @@ namespace Raltanex.WebScaminLogic
             page.ContentHrefs = links;
         }
 
-        private void AddPage(URLScanResult parrent, Uri url)
+        private void AddPage(URLScanResult parent, Uri url)
         {
-            URLScanResult page = new URLScanResult(url, parrent);
-            parrent.ChildWebSearchResults.Add(page);
+            URLScanResult page = new URLScanResult(url, parent);
+            parent.ChildWebSearchResults.Add(page);
             visited.Add(AddressKey(url));
             pending.Enqueue(page);
         }

@@ -10,11 +10,11 @@ namespace Raltanex.WebTools.Common.Types
     [Serializable]
     public class URLScanResult
     {
-        public URLScanResult(Uri url, URLScanResult parrent)
+        public URLScanResult(Uri url, URLScanResult parent)
         {
             URL = url;
-            Parrent = parrent;
-            Level = parrent == null ? 0 : parrent.Level + 1;
+            Parrent = parent;
+            Level = parent == null ? 0 : parent.Level + 1;
         }
 
         public Uri URL { get; set; }
