@@ -123,7 +123,7 @@ namespace Raltanex.WebScamin
     private void MainF_Load(object sender, EventArgs e)
     {
       // Startup plugin system
-      pluginContainer = new PluginContainer("WebScaminPlugins", menuStrip);
+      pluginContainer = new PluginContainer(GlobalConstants.WEBSCAMIN_PLUGINS_FOLDER, menuStrip);
       // Load user settings
       Location = Settings.Default.MainFormLocation;
       Size = Settings.Default.MainFormSize;

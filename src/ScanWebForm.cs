@@ -300,7 +300,6 @@ namespace Raltanex.WebScamin
 
         private void analyzer_ScannedSite(object sender, ScannedSiteEventArgs e)
             {
-            Action action;
             Action SetText = () =>
             {
 
@@ -314,14 +313,12 @@ namespace Raltanex.WebScamin
             // closing or disposed does not crash the scanning worker.
             try
                 {
-                action = SetText;
-
                 // Scanner workers raise this event off the UI thread; controls may only be touched
                 // on the thread that created them, hence the marshalling through Invoke.
                 if (this.InvokeRequired)
-                    this.Invoke(action);
+                    this.Invoke(SetText);
                 else
-                    action();
+                    SetText();
 
                 // Synchronous mode runs the scan on the UI thread, so without DoEvents the list,
                 // status labels and Stop button would not update until the whole scan finished.
